@@ -298,7 +298,7 @@ namespace SOLROTIA
                     myPane.Chart.Fill.Type = FillType.None;
 
                     // 现实图例，位置，大小及是否横排
-                    myPane.Legend.Position = ZedGraph.LegendPos.BottomFlushRight;
+                    myPane.Legend.Position = ZedGraph.LegendPos.Float;
                     // The location is a pane fraction: the legend's top-right corner is at 95%
                     // across and 15% down.
                     myPane.Legend.Location = new Location(0.95f, 0.15f, CoordType.PaneFraction, AlignH.Right, AlignV.Top);
@@ -416,7 +416,7 @@ namespace SOLROTIA
                     myPane.Chart.Fill.Type = FillType.None;
 
                     // 现实图例，位置，大小及是否横排
-                    myPane.Legend.Position = ZedGraph.LegendPos.BottomFlushRight;
+                    myPane.Legend.Position = ZedGraph.LegendPos.Float;
                     myPane.Legend.Location = new Location(0.95f, 0.15f, CoordType.PaneFraction, AlignH.Right, AlignV.Top);
                     myPane.Legend.FontSpec.Size = 12;
                     myPane.Legend.IsHStack = false;

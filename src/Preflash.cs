@@ -56,7 +56,7 @@ namespace SOLROTIA
         {
             // Loaded from the images folder beside the executable; if the file is missing,
             // Image.FromFile throws and the timer never starts.
-            this.BackgroundImage = Image.FromFile(Application.StartupPath + @"\images\homefinance.jpg");
+            this.BackgroundImage = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "homefinance.jpg"));
             this.timer1.Start();
         }
 

@@ -1,0 +1,6 @@
+namespace SOLROTIA
+{
+    public class FormAbout : System.Windows.Forms.Form
+    {
+    }
+}

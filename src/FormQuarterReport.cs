@@ -1,0 +1,6 @@
+namespace SOLROTIA
+{
+    public class FormQuarterReport : FormBase
+    {
+    }
+}

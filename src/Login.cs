@@ -1,0 +1,6 @@
+namespace SOLROTIA
+{
+    public class Login : System.Windows.Forms.Form
+    {
+    }
+}

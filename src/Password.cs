@@ -1,0 +1,6 @@
+namespace SOLROTIA
+{
+    public class Password : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SOLROTIA
+{
+    /// <summary>
+    /// Symmetric-key helper that Mdi's Website item constructs; that call uses nothing of it.
+    /// </summary>
+    internal class SymmetricMethod
+    {
+    }
+}
