@@ -51,28 +51,28 @@ namespace SOLROTIA
 		/// <param name="TableName"></param>
 		/// <param name="DS"></param>
 		/// <returns></returns>
-		public abstract string FillDataset(string strsql,string TableName, DataSet DS);
+		public abstract string FillDataset(string strsql,string TableName, DataSet DS, params object[] values);
 		
 		/// <summary>
 		/// 根据语句删除数据
 		/// </summary>
 		/// <param name="strsql"></param>
 		/// <returns></returns>
-		public abstract string DeleteBySql(string strsql);
+		public abstract string DeleteBySql(string strsql, params object[] values);
 
 		/// <summary>
 		/// 根据语句更新数据
 		/// </summary>
 		/// <param name="strsql"></param>
 		/// <returns></returns>
-		public abstract string UpdateBySql(string strsql); 
+		public abstract string UpdateBySql(string strsql, params object[] values); 
 
 		/// <summary>
 		/// 根据语句插入数据
 		/// </summary>
 		/// <param name="strsql"></param>
 		/// <returns></returns>
-		public abstract string InsertBySql(string strsql);
+		public abstract string InsertBySql(string strsql, params object[] values);
 	}
 	
 	/// <summary>
@@ -147,13 +147,24 @@ namespace SOLROTIA
 		}
 
 		/// <summary>
+		/// Binds the values to the ? placeholders of the command, in order.
+		/// </summary>
+		private static void AddParameters(OleDbCommand command, object[] values)
+		{
+			foreach (object value in values)
+			{
+				command.Parameters.AddWithValue("?", value);
+			}
+		}
+
+		/// <summary>
 		/// 根据SQL语句返回一个表
 		/// </summary>
 		/// <param name="strsql"></param>
 		/// <param name="TableName"></param>
 		/// <param name="DS"></param>
 		/// <returns></returns>
-		public override string FillDataset(string strsql, string TableName, DataSet DS)     
+		public override string FillDataset(string strsql, string TableName, DataSet DS, params object[] values)     
 		{
 			try
 			{
@@ -164,6 +175,7 @@ namespace SOLROTIA
 				}
 				OleDbCommand mytempsql=MyConn.CreateCommand();
 				mytempsql.CommandText=strsql;
+				AddParameters(mytempsql, values);
 				OleDbDataAdapter myadapter=new OleDbDataAdapter();
 				// The table is created once per name. Later fills clear its rows but keep the
 				// columns it already has, and Fill adds any new ones.
@@ -201,7 +213,7 @@ namespace SOLROTIA
 		/// </summary>
 		/// <param name="strsql"></param>
 		/// <returns></returns>
-		public override string DeleteBySql(string strsql)
+		public override string DeleteBySql(string strsql, params object[] values)
 		{
 			try 
 			{
@@ -210,6 +222,7 @@ namespace SOLROTIA
 				OleDbDataAdapter myadapter=new OleDbDataAdapter();
 				mytempsql.Connection=MyConn;
 				mytempsql.CommandText=strsql;
+				AddParameters(mytempsql, values);
 				myadapter.DeleteCommand=mytempsql;
 				// The adapter only holds the command, which is run directly; zero affected rows
 				// still returns "ok".
@@ -231,7 +244,7 @@ namespace SOLROTIA
 		/// </summary>
 		/// <param name="strsql"></param>
 		/// <returns></returns>
-		public override string UpdateBySql(string strsql)    
+		public override string UpdateBySql(string strsql, params object[] values)    
 		{
 			try 
 			{
@@ -240,6 +253,7 @@ namespace SOLROTIA
 				OleDbDataAdapter myadapter=new OleDbDataAdapter();
 				mytempsql.Connection=MyConn;
 				mytempsql.CommandText=strsql;
+				AddParameters(mytempsql, values);
 				myadapter.UpdateCommand=mytempsql;
 				// Same pattern as DeleteBySql: an update that matches no row still returns "ok".
 				myadapter.UpdateCommand.ExecuteNonQuery();
@@ -260,7 +274,7 @@ namespace SOLROTIA
 		/// </summary>
 		/// <param name="strsql"></param>
 		/// <returns></returns>
-		public override string InsertBySql(string strsql)    
+		public override string InsertBySql(string strsql, params object[] values)    
 		{
 			try 
 			{
@@ -269,6 +283,7 @@ namespace SOLROTIA
 				OleDbDataAdapter myadapter=new OleDbDataAdapter();
 				mytempsql.Connection=MyConn;
 				mytempsql.CommandText=strsql;
+				AddParameters(mytempsql, values);
 				myadapter.InsertCommand=mytempsql;
 				// Same pattern as DeleteBySql; any failure from the insert is shown and reported
 				// as "error".
