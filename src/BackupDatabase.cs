@@ -33,12 +33,12 @@ namespace SOLROTIA
         }
 
         /// <summary>
-        /// Returns the text before the last backslash, e.g. C:\bak\a.mdb gives C:\bak; with no
-        /// backslash it returns "error path".
+        /// Returns the text before the last directory separator (a backslash on Windows), e.g.
+        /// C:\bak\a.mdb gives C:\bak; with no separator it returns "error path".
         /// </summary>
         public static string GetFolderPath(string filePath)
         {
-            int sep = filePath.LastIndexOf(@"\");
+            int sep = filePath.LastIndexOf(Path.DirectorySeparatorChar);
             if (sep != -1)
             {
                 return filePath.Substring(0, sep);

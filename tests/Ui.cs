@@ -75,7 +75,9 @@ namespace SelvaDex.Tests
                     if (text != null) messages.Add(text);
                     if (pending.Count > 0)
                     {
-                        pending.Dequeue()(dialog);
+                        // Run after this tick, so that a dialog the handler opens is answered too.
+                        Action<Form> handler = pending.Dequeue();
+                        dialog.BeginInvoke((Action)(() => handler(dialog)));
                     }
                     else if (text == null)
                     {
@@ -120,6 +122,16 @@ namespace SelvaDex.Tests
             {
                 Controls<TextBox>(dialog).First().Text = text;
                 dialog.DialogResult = DialogResult.OK;
+            };
+        }
+
+        /// <summary>Types a full path into Mono's open/save file dialog and presses its Open/Save button.</summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return dialog =>
+            {
+                Controls<ComboBox>(dialog).First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                Controls<Button>(dialog).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             };
         }
 
