@@ -27,10 +27,10 @@ namespace SOLROTIA
             dlg.FileName = fileName;
             dlg.Title = "导出到";
             // The dialog result is not read. A cancelled dialog leaves FileName as the empty
-            // string set above, so the colon check below fails and nothing is written.
+            // string set above, so nothing is written.
             dlg.ShowDialog();
             fileName = dlg.FileName;
-            if (fileName.IndexOf(":") >= 0)
+            if (fileName != "")
             {
                 Stream fileStream = dlg.OpenFile();
                 // Text is encoded as GB2312, not UTF-8; characters outside that code page are
