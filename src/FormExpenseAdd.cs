@@ -78,7 +78,8 @@ namespace SOLROTIA
                 if (dataset.Tables["in"].Rows.Count == 1)
                 {
                     txtID.Text = formstr;
-                    dateTimePickerDate.Text = dataset.Tables["in"].Rows[0]["Date"].ToString();
+                    // Value, not Text: Mono parses Text only in the picker's CustomFormat.
+                    dateTimePickerDate.Value = (DateTime)dataset.Tables["in"].Rows[0]["Date"];
                     comboBoxItem.Text = dataset.Tables["in"].Rows[0]["Item"].ToString();
                     txtMoney.Text = dataset.Tables["in"].Rows[0]["Money"].ToString();
                     // Assigning Text overrides the local-currency default chosen while loading.

@@ -303,7 +303,8 @@ namespace SOLROTIA
                 if (this.dataset.Tables["in"].Rows.Count == 1)
                 {
                     this.txtID.Text = this.formstr;
-                    this.dateTimePickerDate.Text = this.dataset.Tables["in"].Rows[0]["Date"].ToString();
+                    // Value, not Text: Mono parses Text only in the picker's CustomFormat.
+                    this.dateTimePickerDate.Value = (DateTime)this.dataset.Tables["in"].Rows[0]["Date"];
                     this.comboBoxItem.Text = this.dataset.Tables["in"].Rows[0]["Item"].ToString();
                     this.txtMoney.Text = this.dataset.Tables["in"].Rows[0]["Money"].ToString();
                     this.comboBoxCurrency.Text = this.dataset.Tables["in"].Rows[0]["Currency"].ToString();

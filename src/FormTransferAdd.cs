@@ -302,7 +302,8 @@ namespace SOLROTIA
 				if(dataset.Tables["in"].Rows.Count==1)
 				{
 					txtID.Text=formstr;
-					dateTimePickerDate.Text=dataset.Tables["in"].Rows[0]["Date"].ToString();
+					// Value, not Text: Mono parses Text only in the picker's CustomFormat.
+					dateTimePickerDate.Value=(DateTime)dataset.Tables["in"].Rows[0]["Date"];
 					comboBoxAccountOut.Text=dataset.Tables["in"].Rows[0]["AccountOut"].ToString();
 					txtMoneyOut.Text=dataset.Tables["in"].Rows[0]["MoneyOut"].ToString();
 					comboBoxCurrencyOut.Text=dataset.Tables["in"].Rows[0]["CurrencyOut"].ToString();
