@@ -1,8 +1,29 @@
+using System.Windows.Forms;
+
 namespace SOLROTIA
 {
-    public class FormExpense : FormBase
+    /// <summary>
+    /// The Expense page: the rows of SOLROTIAExpense, entered and edited through FormExpenseAdd.
+    /// </summary>
+    public class FormExpense : FormPage
     {
-        public void ShowResult() { }
-        public void toolStripButtonNew_Click(object sender, System.EventArgs e) { }
+        public FormExpense() : base("SOLROTIAExpense")
+        {
+            this.InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormExpense));
+            resources.ApplyResources(this, "$this");
+            this.Name = "FormExpense";
+        }
+
+        protected override Form CreateAddForm(string formstr)
+        {
+            FormExpenseAdd f = new FormExpenseAdd();
+            f.formstr = formstr;
+            return f;
+        }
     }
 }

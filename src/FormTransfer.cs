@@ -1,8 +1,29 @@
+using System.Windows.Forms;
+
 namespace SOLROTIA
 {
-    public class FormTransfer : FormBase
+    /// <summary>
+    /// The Transfer page: the rows of SOLROTIATransfer, entered and edited through FormTransferAdd.
+    /// </summary>
+    public class FormTransfer : FormPage
     {
-        public void ShowResult() { }
-        public void toolStripButtonNew_Click(object sender, System.EventArgs e) { }
+        public FormTransfer() : base("SOLROTIATransfer")
+        {
+            this.InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormTransfer));
+            resources.ApplyResources(this, "$this");
+            this.Name = "FormTransfer";
+        }
+
+        protected override Form CreateAddForm(string formstr)
+        {
+            FormTransferAdd f = new FormTransferAdd();
+            f.formstr = formstr;
+            return f;
+        }
     }
 }
