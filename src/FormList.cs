@@ -80,6 +80,7 @@ namespace SOLROTIA
             this.Name = "FormList";
             this.ShowInTaskbar = false;
             this.Deactivate += new System.EventHandler(this.FormList_Deactivate);
+            this.Shown += new System.EventHandler(this.FormList_Shown);
             this.ResumeLayout(false);
         }
 
@@ -117,6 +118,13 @@ namespace SOLROTIA
         {
             if (e.KeyCode == Keys.Enter)
                 this.treeView1_DoubleClick(sender, e);
+        }
+
+        private void FormList_Shown(object sender, EventArgs e)
+        {
+            // Mono's Show leaves the caller active: activating the list gives its tree the keys
+            // (arrows, Enter) and lets a click elsewhere close it.
+            this.Activate();
         }
 
         private void FormList_Deactivate(object sender, EventArgs e)
