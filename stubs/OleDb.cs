@@ -146,6 +146,8 @@ namespace System.Data.OleDb
             using (SqliteDataReader reader = cmd.ExecuteReader())
             {
                 string[] names = new string[reader.FieldCount];
+                string[] declared = new string[reader.FieldCount];
+                Type[] types = new Type[reader.FieldCount];
                 for (int i = 0; i < reader.FieldCount; i++)
                 {
                     string name = reader.GetName(i);
@@ -154,32 +156,64 @@ namespace System.Data.OleDb
                         name = name + i;
                     }
                     names[i] = name;
-                    if (!table.Columns.Contains(name))
-                    {
-                        table.Columns.Add(name, JetType(reader.GetFieldType(i)));
-                    }
+                    declared[i] = reader.GetDataTypeName(i) ?? "";
+                    types[i] = reader.GetFieldType(i);
                 }
-                int count = 0;
+                List<object[]> rows = new List<object[]>();
                 while (reader.Read())
                 {
-                    DataRow row = table.NewRow();
+                    object[] values = new object[reader.FieldCount];
                     for (int i = 0; i < reader.FieldCount; i++)
                     {
-                        row[names[i]] = Value(reader, i, table.Columns[names[i]].DataType);
+                        values[i] = Value(reader, i);
+                    }
+                    rows.Add(values);
+                }
+                for (int i = 0; i < names.Length; i++)
+                {
+                    Type type = JetType(declared[i], types[i], rows, i);
+                    DataColumn column = table.Columns[names[i]];
+                    if (column == null)
+                    {
+                        table.Columns.Add(names[i], type);
+                    }
+                    else if (column.DataType == typeof(int) && type == typeof(double) && table.Rows.Count == 0)
+                    {
+                        // Whole numbers in an earlier fill, fractions now: the emptied column is made anew.
+                        int ordinal = column.Ordinal;
+                        table.Columns.Remove(column);
+                        table.Columns.Add(names[i], type).SetOrdinal(ordinal);
+                    }
+                }
+                foreach (object[] values in rows)
+                {
+                    DataRow row = table.NewRow();
+                    for (int i = 0; i < names.Length; i++)
+                    {
+                        object v = values[i];
+                        row[names[i]] = v is long && table.Columns[names[i]].DataType == typeof(int) ? Convert.ToInt32(v) : v;
                     }
                     table.Rows.Add(row);
-                    count++;
                 }
-                return count;
+                return rows.Count;
             }
         }
 
-        private static Type JetType(Type t)
+        /// <summary>
+        /// SQLite types a column by its first value, so a SINGLE column or a sum whose first value is
+        /// whole would round the fractions after it. Whole numbers are Int32 in an integer column, or
+        /// in a computed one whose values are all whole; other numbers are Double.
+        /// </summary>
+        private static Type JetType(string declared, Type t, List<object[]> rows, int i)
         {
-            return t == typeof(long) ? typeof(int) : t;
+            if (t != typeof(long) || declared.IndexOf("INT", StringComparison.OrdinalIgnoreCase) >= 0)
+            {
+                return t == typeof(long) ? typeof(int) : t;
+            }
+            return declared != "" || rows.Exists(r => r[i] is double) ? typeof(double) : typeof(int);
         }
 
-        private static object Value(SqliteDataReader reader, int i, Type columnType)
+        private static object Value(SqliteDataReader reader, int i)
         {
             if (reader.IsDBNull(i))
             {
@@ -190,12 +224,7 @@ namespace System.Data.OleDb
                 object date = AccessSql.ParseDate(reader.GetString(i));
                 return date ?? (object)reader.GetString(i);
             }
-            object v = reader.GetValue(i);
-            if (v is long && columnType == typeof(int))
-            {
-                return Convert.ToInt32(v);
-            }
-            return v;
+            return reader.GetValue(i);
         }
 
         public void Dispose() { }
