@@ -36,11 +36,6 @@ namespace WeifenLuo.WinFormsUI.Docking
 
     public class DockContent : Form
     {
-        public DockPanel DockPanel
-        {
-            get { return Parent == null ? null : Parent.Parent as DockPanel; }
-        }
-
         public void Show(DockPanel dockPanel)
         {
             dockPanel.ShowContent(this);

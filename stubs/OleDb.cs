@@ -17,9 +17,6 @@ namespace System.Data.OleDb
         internal SqliteConnection Sqlite;
         public string ConnectionString { get; set; }
 
-        public OleDbConnection() { }
-        public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
-
         public ConnectionState State
         {
             get { return Sqlite == null ? ConnectionState.Closed : Sqlite.State; }
@@ -85,11 +82,6 @@ namespace System.Data.OleDb
         public OleDbParameterCollection Parameters { get; private set; }
 
         public OleDbCommand() { Parameters = new OleDbParameterCollection(); }
-        public OleDbCommand(string commandText, OleDbConnection connection) : this()
-        {
-            CommandText = commandText;
-            Connection = connection;
-        }
 
         internal SqliteCommand ToSqlite()
         {
@@ -115,14 +107,6 @@ namespace System.Data.OleDb
             }
         }
 
-        public object ExecuteScalar()
-        {
-            using (SqliteCommand cmd = ToSqlite())
-            {
-                return cmd.ExecuteScalar();
-            }
-        }
-
         public void Dispose() { }
     }
 
@@ -132,9 +116,6 @@ namespace System.Data.OleDb
         public OleDbCommand InsertCommand { get; set; }
         public OleDbCommand UpdateCommand { get; set; }
         public OleDbCommand DeleteCommand { get; set; }
-
-        public OleDbDataAdapter() { }
-        public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
 
         /// <summary>
         /// Adds the rows of the select to the table, adding the columns it lacks. Date columns come

@@ -29,14 +29,12 @@ namespace Microsoft.Reporting.WinForms
     {
         private readonly LocalReport localReport = new LocalReport();
         public LocalReport LocalReport { get { return localReport; } }
-        public DisplayMode DisplayMode { get; private set; }
         public ZoomMode ZoomMode { get; set; }
         public int ZoomPercent { get; set; }
         public event CancelEventHandler Print;
 
         public void SetDisplayMode(DisplayMode mode)
         {
-            DisplayMode = mode;
         }
     }
 }
