@@ -172,12 +172,12 @@ namespace SOLROTIA
         {
             string str = "";
             DateTime dt = DateTime.Now;
-            // st and ed start as the first and last day of the current month. For month 3 with 31
-            // days, ddd is the 1st of month 4 and ed is day 31 of month 3.
-            DateTime st = new DateTime(dt.Year, dt.Month, 1);
+            // st and ed start as the first and last day of the current year: ddd is 1 January of
+            // the next year and ed the day before it.
+            DateTime st = new DateTime(dt.Year, 1, 1);
             DateTime ed;
-            DateTime ddd = new DateTime(dt.Year, dt.Month, 1);
-            ddd = ddd.AddMonths(1);
+            DateTime ddd = new DateTime(dt.Year, 1, 1);
+            ddd = ddd.AddYears(1);
             ed = ddd.AddDays(-1);
             //一个 MasterPane 对象
             MasterPane masterPane1 = zgc.MasterPane;
@@ -196,22 +196,20 @@ namespace SOLROTIA
             //收支折线
             if (this.treeView1.SelectedNode.Tag.ToString() == "Account")
             {
-                // A node under the previous year's node gets the whole previous month. For a day
-                // in month 3, st is the 1st of month 2 and ed is the last day of month 2 (the 1st
-                // of month 3 minus one day). Otherwise the defaults above stay: the 1st through
-                // the last day of the current month.
+                // A node under the previous year's node gets the whole previous year, 1 January
+                // to 31 December. Otherwise the defaults above stay: the whole current year.
                 if (this.treeView1.SelectedNode.Parent.Text.ToString() == string.Format("{0:yyyy}", DateTime.Now.AddYears(-1)))
                 {
-                    st = new DateTime(dt.Year, dt.Month, 1);
-                    st = st.AddMonths(-1);
-                    ed = new DateTime(dt.Year, dt.Month, 1);
+                    st = new DateTime(dt.Year, 1, 1);
+                    st = st.AddYears(-1);
+                    ed = new DateTime(dt.Year, 1, 1);
                     ed = ed.AddDays(-1);
                 }
                 else
                 {
-                    st = new DateTime(dt.Year, dt.Month, 1);
-                    ddd = new DateTime(dt.Year, dt.Month, 1);
-                    ddd = ddd.AddMonths(1);
+                    st = new DateTime(dt.Year, 1, 1);
+                    ddd = new DateTime(dt.Year, 1, 1);
+                    ddd = ddd.AddYears(1);
                     ed = ddd.AddDays(-1);
                 }
 
@@ -220,8 +218,8 @@ namespace SOLROTIA
                 // inclusive. st and ed are concatenated with DateTime's default string form, so
                 // the database must be able to parse the current culture's date format.
                 str += " datediff('d',[Date],'" + st + "')<=0 and datediff('d',[Date],'" + ed + "')>=0 ";
-                // Rows are grouped by the two-digit month. Because the window never spans more
-                // than one calendar month, this query yields at most one point.
+                // Rows are grouped by the two-digit month, one point for each month of the year
+                // that has records.
                 str += " group by format([Date],'MM')  ";
                 dbc.FillDataset(str, "Account", dataset);
 
@@ -278,16 +276,16 @@ namespace SOLROTIA
                     // "Account" group, then the account.
                     if (this.treeView1.SelectedNode.Parent.Parent.Text.ToString() == string.Format("{0:yyyy}", DateTime.Now.AddYears(-1)))
                     {
-                        st = new DateTime(dt.Year, dt.Month, 1);
-                        st = st.AddMonths(-1);
-                        ed = new DateTime(dt.Year, dt.Month, 1);
+                        st = new DateTime(dt.Year, 1, 1);
+                        st = st.AddYears(-1);
+                        ed = new DateTime(dt.Year, 1, 1);
                         ed = ed.AddDays(-1);
                     }
                     else
                     {
-                        st = new DateTime(dt.Year, dt.Month, 1);
-                        ddd = new DateTime(dt.Year, dt.Month, 1);
-                        ddd = ddd.AddMonths(1);
+                        st = new DateTime(dt.Year, 1, 1);
+                        ddd = new DateTime(dt.Year, 1, 1);
+                        ddd = ddd.AddYears(1);
                         ed = ddd.AddDays(-1);
                     }
 
@@ -348,16 +346,16 @@ namespace SOLROTIA
                     {
                         if (this.treeView1.SelectedNode.Parent.Parent.Parent.Text.ToString() == string.Format("{0:yyyy}", DateTime.Now.AddYears(-1)))
                         {
-                            st = new DateTime(dt.Year, dt.Month, 1);
-                            st = st.AddMonths(-1);
-                            ed = new DateTime(dt.Year, dt.Month, 1);
+                            st = new DateTime(dt.Year, 1, 1);
+                            st = st.AddYears(-1);
+                            ed = new DateTime(dt.Year, 1, 1);
                             ed = ed.AddDays(-1);
                         }
                         else
                         {
-                            st = new DateTime(dt.Year, dt.Month, 1);
-                            ddd = new DateTime(dt.Year, dt.Month, 1);
-                            ddd = ddd.AddMonths(1);
+                            st = new DateTime(dt.Year, 1, 1);
+                            ddd = new DateTime(dt.Year, 1, 1);
+                            ddd = ddd.AddYears(1);
                             ed = ddd.AddDays(-1);
                         }
 
@@ -415,16 +413,16 @@ namespace SOLROTIA
                         {
                             if (this.treeView1.SelectedNode.Parent.Parent.Text.ToString() == string.Format("{0:yyyy}", DateTime.Now.AddYears(-1)))
                             {
-                                st = new DateTime(dt.Year, dt.Month, 1);
-                                st = st.AddMonths(-1);
-                                ed = new DateTime(dt.Year, dt.Month, 1);
+                                st = new DateTime(dt.Year, 1, 1);
+                                st = st.AddYears(-1);
+                                ed = new DateTime(dt.Year, 1, 1);
                                 ed = ed.AddDays(-1);
                             }
                             else
                             {
-                                st = new DateTime(dt.Year, dt.Month, 1);
-                                ddd = new DateTime(dt.Year, dt.Month, 1);
-                                ddd = ddd.AddMonths(1);
+                                st = new DateTime(dt.Year, 1, 1);
+                                ddd = new DateTime(dt.Year, 1, 1);
+                                ddd = ddd.AddYears(1);
                                 ed = ddd.AddDays(-1);
                             }
 
@@ -592,16 +590,16 @@ namespace SOLROTIA
                             {
                                 if (this.treeView1.SelectedNode.Parent.Text.ToString() == string.Format("{0:yyyy}", DateTime.Now.AddYears(-1)))
                                 {
-                                    st = new DateTime(dt.Year, dt.Month, 1);
-                                    st = st.AddMonths(-1);
-                                    ed = new DateTime(dt.Year, dt.Month, 1);
+                                    st = new DateTime(dt.Year, 1, 1);
+                                    st = st.AddYears(-1);
+                                    ed = new DateTime(dt.Year, 1, 1);
                                     ed = ed.AddDays(-1);
                                 }
                                 else
                                 {
-                                    st = new DateTime(dt.Year, dt.Month, 1);
-                                    ddd = new DateTime(dt.Year, dt.Month, 1);
-                                    ddd = ddd.AddMonths(1);
+                                    st = new DateTime(dt.Year, 1, 1);
+                                    ddd = new DateTime(dt.Year, 1, 1);
+                                    ddd = ddd.AddYears(1);
                                     ed = ddd.AddDays(-1);
                                 }
 

@@ -11,7 +11,8 @@ namespace SelvaDex.Tests
     /// <summary>
     /// Entries this month in two currencies (EUR at 1.5): Salary 100 USD to Cash on day 1, Salary
     /// 10 EUR to Bank on day 2, Bread (under Food) 80.5 EUR from Cash on day 2; and Salary 40 USD
-    /// to Cash in another month of this year, outside this and last quarter.
+    /// to Cash in another month of this year, outside this and last quarter; Bread 4 USD from Cash
+    /// on 15 June of last year, outside last month and last quarter.
     /// </summary>
     public class ReportTests
     {
@@ -21,12 +22,12 @@ namespace SelvaDex.Tests
         private static void Entries()
         {
             Db.Fresh();
-            string day1 = Now.ToString("yyyy-MM-01"), day2 = Now.ToString("yyyy-MM-02"), other = new DateTime(Now.Year, OtherMonth, 15).ToString("yyyy-MM-dd");
+            string day1 = Now.ToString("yyyy-MM-01"), day2 = Now.ToString("yyyy-MM-02"), other = new DateTime(Now.Year, OtherMonth, 15).ToString("yyyy-MM-dd"), lastYear = (Now.Year - 1) + "-06-15";
             Db.Query("insert into SOLROTIACurrency values ('USD','Dollar',1,'Yes'), ('EUR','Euro',1.5,'No');" +
                 "insert into SOLROTIAIncomeExpense (ItemNo,ItemName,ParentNo) values ('1001','Salary','1'), ('2001','Food','2'), ('200101','Bread','2001');" +
                 "insert into SOLROTIAAccount (AccountName) values ('Cash'), ('Bank');" +
                 "insert into SOLROTIAIncome ([Date],Item,Money,Currency,Account) values ('" + day1 + " 10:00:00','Salary',100,'USD','Cash'), ('" + day2 + " 00:00:00','Salary',10,'EUR','Bank'), ('" + other + " 00:00:00','Salary',40,'USD','Cash');" +
-                "insert into SOLROTIAExpense ([Date],Item,Money,Currency,Account) values ('" + day2 + " 09:00:00','Bread',80.5,'EUR','Cash');");
+                "insert into SOLROTIAExpense ([Date],Item,Money,Currency,Account) values ('" + day2 + " 09:00:00','Bread',80.5,'EUR','Cash'), ('" + lastYear + " 00:00:00','Bread',4,'USD','Cash');");
         }
 
         private static string[] Rows(DataTable table)
@@ -34,11 +35,11 @@ namespace SelvaDex.Tests
             return table.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).OrderBy(s => s).ToArray();
         }
 
-        /// <summary>Selects the node at the path under the first root; returns the Y values of each curve.</summary>
-        private static double[][] Chart(Form report, params int[] path)
+        /// <summary>Selects the node at the path under the root (0 this period, 1 the last); returns the Y values of each curve.</summary>
+        private static double[][] Chart(Form report, int root, params int[] path)
         {
             TreeView tree = Ui.Field<TreeView>(report, "treeView1");
-            TreeNode node = tree.Nodes[0];
+            TreeNode node = tree.Nodes[root];
             foreach (int i in path) node = node.Nodes[i];
             tree.SelectedNode = node;
             CurveList curves = Ui.Field<ZedGraphControl>(report, "zedGraphControl1").MasterPane.PaneList[0].CurveList;
@@ -72,7 +73,7 @@ namespace SelvaDex.Tests
             });
         }
 
-        /// <summary>Shows the report; returns the curves of Food (an item) and of Cash (an account).</summary>
+        /// <summary>Shows the report; returns the curves of Food (an item) and of Cash (an account), this period then the last.</summary>
         private static double[][][] FoodAndCash(Func<Form> create)
         {
             Entries();
@@ -81,7 +82,7 @@ namespace SelvaDex.Tests
             {
                 Form report = create();
                 report.Show();
-                charts = new[] { Chart(report, 1, 0), Chart(report, 2, 0) };
+                charts = new[] { Chart(report, 0, 1, 0), Chart(report, 0, 2, 0), Chart(report, 1, 1, 0), Chart(report, 1, 2, 0) };
                 report.Close();
             });
             return charts;
@@ -106,13 +107,14 @@ namespace SelvaDex.Tests
             Assert.Equal(new[] { income, expense }, charts[1]);
         }
 
-        /// <summary>The year report's code charts the current month (its own choice), by month.</summary>
         [Fact]
-        public void YearReportChartsAnItemAndAnAccountForThisMonth()
+        public void YearReportChartsEachYearByMonth()
         {
             double[][][] charts = FoodAndCash(() => new FormYearReport());
             Assert.Equal(new[] { new[] { 0.0 }, new[] { 120.75 } }, charts[0]);
-            Assert.Equal(new[] { new[] { -20.75 } }, charts[1]);
+            Assert.Equal(new[] { Now.Month < OtherMonth ? new[] { -20.75, 40 } : new[] { 40, -20.75 } }, charts[1]);
+            Assert.Equal(new[] { new[] { 0.0 }, new[] { 4.0 } }, charts[2]);
+            Assert.Equal(new[] { new[] { -4.0 } }, charts[3]);
         }
     }
 }
