@@ -36,12 +36,14 @@ namespace SOLROTIA
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            decimal d;
-            // As in the other add forms: parsed in the user's culture, and an unreadable rate is
-            // stored as NULL.
-            object rate = DBNull.Value;
-            if (decimal.TryParse(this.txtExchangeRate.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
-                rate = d;
+            decimal rate;
+            // Parsed in the user's culture; every chart multiplies by the rate, so an unreadable
+            // one is refused and nothing is stored.
+            if (!decimal.TryParse(this.txtExchangeRate.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out rate))
+            {
+                MessageBox.Show(Properties.Resources.InputExchangeRate);
+                return;
+            }
             if (this.formstr == "Add")
             {
                 this.dbc.InsertBySql("insert into SOLROTIACurrency(CurrencyCode,CurrencyName,ExchangeRate,LocalCurrency) values(?,?,?,?)",

@@ -76,27 +76,32 @@ namespace SelvaDex.Tests
                 Currency currency = new Currency();
                 currency.Show();
                 ListView list = Ui.Field<ListView>(currency, "listView1");
-                Ui.Modal(() => Ui.Click(currency, "buttonAdd"), f =>
+                // A rate that is not a number is refused and the dialog stays open, on Add and on Edit.
+                Assert.Equal(new[] { SOLROTIA.Properties.Resources.InputExchangeRate }, Ui.Modal(() => Ui.Click(currency, "buttonAdd"), f =>
                 {
                     CurrencyAdd add = (CurrencyAdd)f;
                     add.txtCurrencyCode.Text = "USD";
                     add.txtCurrencyName.Text = "Dollar";
+                    add.txtExchangeRate.Text = "abc";
+                    Ui.Click(add, "buttonOK");
                     add.txtExchangeRate.Text = "7.5";
                     add.combLocalCurrency.Text = "No";
                     Ui.Click(add, "buttonOK");
-                });
+                }));
                 Assert.Equal(new[] { "USD", "Dollar", "7.5", "No" }, Row(list, 0));
                 list.Items[0].Selected = true;
-                Ui.Modal(() => Ui.Click(currency, "buttonEdit"), f =>
+                Assert.Equal(new[] { SOLROTIA.Properties.Resources.InputExchangeRate }, Ui.Modal(() => Ui.Click(currency, "buttonEdit"), f =>
                 {
                     CurrencyAdd edit = (CurrencyAdd)f;
                     Assert.Equal("No", edit.combLocalCurrency.Text);
                     edit.txtCurrencyCode.Text = "CNY";
                     edit.txtCurrencyName.Text = "Yuan";
-                    edit.txtExchangeRate.Text = "1";
+                    edit.txtExchangeRate.Text = "";
                     edit.combLocalCurrency.Text = "Yes";
                     Ui.Click(edit, "buttonOK");
-                });
+                    edit.txtExchangeRate.Text = "1";
+                    Ui.Click(edit, "buttonOK");
+                }));
                 Assert.Equal(1, list.Items.Count);
                 Assert.Equal(new[] { "CNY", "Yuan", "1", "Yes" }, Row(list, 0));
                 currency.Close();

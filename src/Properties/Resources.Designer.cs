@@ -301,6 +301,14 @@ namespace SOLROTIA.Properties
             }
         }
 
+        internal static string InputExchangeRate
+        {
+            get
+            {
+                return ResourceManager.GetString("InputExchangeRate", resourceCulture);
+            }
+        }
+
         internal static string InputMoney
         {
             get
