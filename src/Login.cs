@@ -53,6 +53,15 @@ namespace SOLROTIA
             this.Close();
         }
 
+        private void Login_Load(object sender, EventArgs e)
+        {
+            // The main window's menu, toolbar and pages take no input until a user has logged
+            // in; closing this dialog gives them back. (Disabling the window itself is not
+            // undone under Mono when it is the application's main form.)
+            foreach (Control c in this.Owner.Controls)
+                c.Enabled = false;
+        }
+
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -60,6 +69,8 @@ namespace SOLROTIA
 
         private void Login_FormClosed(object sender, FormClosedEventArgs e)
         {
+            foreach (Control c in this.Owner.Controls)
+                c.Enabled = true;
             // Without a login the main window closes too; its own closing skips the backup
             // dialog because IsLogin is still 0. When the main window is the one closing, it
             // closes this dialog itself.
@@ -142,6 +153,7 @@ namespace SOLROTIA
             this.Name = "Login";
             this.ShowInTaskbar = false;
             this.TopMost = true;
+            this.Load += new System.EventHandler(this.Login_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Login_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -42,7 +42,10 @@ namespace SelvaDex.Tests
             {
                 Login login;
                 Mdi mdi = ShowMdi(out login);
+                // Before login the main window's menu, toolbar and pages take no input; after it they do.
+                Assert.All(mdi.Controls.Cast<Control>(), c => Assert.False(c.Enabled));
                 Assert.Empty(Press(login, "buttonOK", "textBoxUserName", "admin"));
+                Assert.All(mdi.Controls.Cast<Control>(), c => Assert.True(c.Enabled));
                 Assert.Equal(1, Server.IsLogin);
                 Assert.Equal("admin", Server.CurUserName);
                 Assert.Equal("", Server.CurUserPwd);
