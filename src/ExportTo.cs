@@ -55,11 +55,14 @@ namespace SOLROTIA
                         }
                     }
                     columnIndex = 0;
-                    // Every header is followed by a comma, the last one included.
+                    // A comma goes before every header but the first, as in the rows below.
                     foreach (DataGridViewColumn column in dgv.Columns)
                     {
+                        if (column.Index > 0)
+                        {
+                            filestr.Write(",");
+                        }
                         filestr.Write(column.HeaderText);
-                        filestr.Write(",");
                     }
                     filestr.WriteLine();
                     for (int rowIndex = 0; rowIndex < dgv.RowCount; rowIndex++)
@@ -81,7 +84,14 @@ namespace SOLROTIA
                             }
                             else
                             {
-                                tempStr = tempStr + dgv.Rows[rowIndex].Cells[rowItemIndex].Value.ToString();
+                                // A value holding a comma, quote or line break is quoted, its quotes
+                                // doubled, so it stays one field.
+                                string value = dgv.Rows[rowIndex].Cells[rowItemIndex].Value.ToString();
+                                if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+                                {
+                                    value = "\"" + value.Replace("\"", "\"\"") + "\"";
+                                }
+                                tempStr = tempStr + value;
                             }
                         }
                         filestr.WriteLine(tempStr);

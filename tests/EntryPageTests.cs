@@ -123,7 +123,7 @@ namespace SelvaDex.Tests
         public void ThePageIsExportedToTheChosenCsvFile()
         {
             Seed();
-            Db.Query("insert into SOLROTIAIncome ([Date], Item, Money, Currency, Account, [User], Remark) values ('2026-01-05 00:00:00', 'Salary', 12.5, 'RMB', 'Cash', 'admin', 'a'), ('2026-01-06 00:00:00', 'Bonus', 3, 'RMB', 'Cash', 'admin', '')");
+            Db.Query("insert into SOLROTIAIncome ([Date], Item, Money, Currency, Account, [User], Remark) values ('2026-01-05 00:00:00', 'Salary', 12.5, 'RMB', 'Cash', 'admin', 'a, \"b\"'), ('2026-01-06 00:00:00', 'Bonus', 3, 'RMB', 'Cash', 'admin', '')");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
             Ui.Run(() => Ui.Modal(() => Press(Docked(new FormIncome()), "toolStripButtonExport"), dialog =>
             {
@@ -131,8 +131,8 @@ namespace SelvaDex.Tests
                 Ui.Controls<ComboBox>(dialog).First(c => c.Text == "").Text = file;
                 Ui.Controls<Button>(dialog).First(b => b.Text == "Save").PerformClick();
             }));
-            Assert.Equal(new[] { string.Concat(new[] { R.ID, R.Date, R.Item, R.Money, R.Currency, R.Account, R.User, R.Remark }.Select(h => h + ",")),
-                "1," + new DateTime(2026, 1, 5) + ",Salary,12.5,RMB,Cash,admin,a", "2," + new DateTime(2026, 1, 6) + ",Bonus,3,RMB,Cash,admin," },
+            Assert.Equal(new[] { string.Join(",", R.ID, R.Date, R.Item, R.Money, R.Currency, R.Account, R.User, R.Remark),
+                "1," + new DateTime(2026, 1, 5) + ",Salary,12.5,RMB,Cash,admin,\"a, \"\"b\"\"\"", "2," + new DateTime(2026, 1, 6) + ",Bonus,3,RMB,Cash,admin," },
                 File.ReadAllLines(file));
         }
 
