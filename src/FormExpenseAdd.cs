@@ -34,7 +34,7 @@ namespace SOLROTIA
             // Parses with the user's culture but writes invariant text, so "1.234,5" typed under a
             // German culture becomes 1234.5 in the SQL. Unparsable or empty input becomes the
             // literal NULL.
-            if (decimal.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
+            if (decimal.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out d))
                 return d.ToString(CultureInfo.InvariantCulture);
             return "NULL";
         }
@@ -58,9 +58,9 @@ namespace SOLROTIA
             dbc.FillDataset("Select AccountName from SOLROTIAAccount", "Account", dataset);
             for (int i = 0; i < dataset.Tables["Account"].Rows.Count; i++)
             { comboBoxAccount.Items.Add(dataset.Tables["Account"].Rows[i][0].ToString()); }
-            // Rows[0] throws when SOLROTIAAccount has no rows, so at least one account must exist
-            // before this form opens.
-            comboBoxAccount.Text = dataset.Tables["Account"].Rows[0][0].ToString();
+            // With no accounts, the account box stays empty.
+            if (dataset.Tables["Account"].Rows.Count > 0)
+                comboBoxAccount.Text = dataset.Tables["Account"].Rows[0][0].ToString();
             ///////////////////////Set User/////////////////////
             dbc.FillDataset("Select UserName from SOLROTIAUser", "User", dataset);
             for (int i = 0; i < dataset.Tables["User"].Rows.Count; i++)
@@ -102,9 +102,9 @@ namespace SOLROTIA
                 { MessageBox.Show("Please input the Money!"); }
                 else{
                 str = "Insert into SOLROTIAExpense([Date],[Item],[Money],[Currency],[Account],[User],[Remark]) values(";
-                // This writes the full date and time, while the update at 107 keeps only the date
-                // part. The text comes from the current culture between # delimiters.
-                str += "#" + dateTimePickerDate.Value.ToString() + "#,";
+                // This writes the full date and time, while the update keeps only the date part.
+                // The text is ISO between # delimiters, which the database reads in any culture.
+                str += "#" + dateTimePickerDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#,";
                 str += "'" + SqlText(comboBoxItem.Text) + "',";
                 str += "" + SqlNumber(txtMoney.Text) + ",";
                 str += "'" + SqlText(comboBoxCurrency.Text) + "',";
@@ -116,12 +116,14 @@ namespace SOLROTIA
                 txtMoney.Text = "";
                 dbc.InsertBySql(str);
                 ((FormExpense)this.Owner).ShowResult();
+                if (sender == buttonSaveClose)
+                    this.Close();
                 }
             }
             else
             {
                 str = "update SOLROTIAExpense set ";
-                str += "[Date]=#" + dateTimePickerDate.Value.Date.ToString() + "#,";
+                str += "[Date]=#" + dateTimePickerDate.Value.Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#,";
                 str += "[Item]='" + SqlText(comboBoxItem.Text) + "',";
                 str += "[Money]=" + SqlNumber(txtMoney.Text) + ",";
                 str += "[Currency]='" + SqlText(comboBoxCurrency.Text) + "',";
@@ -162,10 +164,9 @@ namespace SOLROTIA
 
         private void buttonSaveClose_Click(object sender, EventArgs e)
         {
-            // In add mode, if Money is empty the message is shown and the form still closes
-            // without saving.
+            // The form closes once the entry is saved; when Money is refused it stays open with
+            // what was typed.
             buttonSave_Click(sender, e);
-            this.Close();
         }
     }
 }

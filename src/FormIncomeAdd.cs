@@ -231,31 +231,34 @@ namespace SOLROTIA
                 {
                     MessageBox.Show(SOLROTIA.Properties.Resources.InputMoney);
                 }
-                else if (!decimal.TryParse(this.txtMoney.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out money))
+                else if (!decimal.TryParse(this.txtMoney.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out money))
                 {
                     MessageBox.Show(SOLROTIA.Properties.Resources.InputMoney);
                 }
                 else
                 {
-                    // The date literal includes the time of day from the picker.
-                    str = "Insert into SOLROTIAIncome([Date],[Item],[Money],[Currency],[Account],[User],[Remark]) values(" + "#" + this.dateTimePickerDate.Value.ToString() + "#," + "'" + Quote(this.comboBoxItem.Text) + "'," + money.ToString(CultureInfo.InvariantCulture) + "," + "'" + Quote(this.comboBoxCurrency.Text) + "'," + "'" + Quote(this.comboBoxAccount.Text) + "'," + "'" + Quote(this.comboBoxUser.Text) + "'," + "'" + Quote(this.txtRemark.Text) + "')";
+                    // The date literal includes the time of day from the picker, written in ISO
+                    // form, which the database reads in any culture.
+                    str = "Insert into SOLROTIAIncome([Date],[Item],[Money],[Currency],[Account],[User],[Remark]) values(" + "#" + this.dateTimePickerDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#," + "'" + Quote(this.comboBoxItem.Text) + "'," + money.ToString(CultureInfo.InvariantCulture) + "," + "'" + Quote(this.comboBoxCurrency.Text) + "'," + "'" + Quote(this.comboBoxAccount.Text) + "'," + "'" + Quote(this.comboBoxUser.Text) + "'," + "'" + Quote(this.txtRemark.Text) + "')";
                     // Clearing the amount means a second Save in a row needs a new amount to be
                     // typed.
                     this.txtMoney.Text = "";
                     this.dbc.InsertBySql(str);
                     ((FormIncome)this.Owner).ShowResult();
+                    if (sender == this.buttonSaveClose)
+                        this.Close();
                 }
             }
             else
             {
-                if (!decimal.TryParse(this.txtMoney.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out money))
+                if (!decimal.TryParse(this.txtMoney.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out money))
                 {
                     MessageBox.Show(SOLROTIA.Properties.Resources.InputMoney);
                     return;
                 }
                 // Unlike the insert, this stores only the date part of the picker value, so the
                 // time becomes midnight.
-                str = "update SOLROTIAIncome set " + "[Date]=#" + this.dateTimePickerDate.Value.Date.ToString() + "#," + "[Item]='" + Quote(this.comboBoxItem.Text) + "'," + "[Money]=" + money.ToString(CultureInfo.InvariantCulture) + "," + "[Currency]='" + Quote(this.comboBoxCurrency.Text) + "'," + "[Account]='" + Quote(this.comboBoxAccount.Text) + "'," + "[User]='" + Quote(this.comboBoxUser.Text) + "'," + "[Remark]='" + Quote(this.txtRemark.Text) + "' where ID=" + this.formstr;
+                str = "update SOLROTIAIncome set " + "[Date]=#" + this.dateTimePickerDate.Value.Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#," + "[Item]='" + Quote(this.comboBoxItem.Text) + "'," + "[Money]=" + money.ToString(CultureInfo.InvariantCulture) + "," + "[Currency]='" + Quote(this.comboBoxCurrency.Text) + "'," + "[Account]='" + Quote(this.comboBoxAccount.Text) + "'," + "[User]='" + Quote(this.comboBoxUser.Text) + "'," + "[Remark]='" + Quote(this.txtRemark.Text) + "' where ID=" + this.formstr;
                 this.dbc.UpdateBySql(str);
                 ((FormIncome)this.Owner).ShowResult();
                 this.Close();
@@ -340,8 +343,9 @@ namespace SOLROTIA
 
         private void buttonSaveClose_Click(object sender, EventArgs e)
         {
+            // The form closes once the entry is saved; a refused amount keeps it open with what
+            // was typed.
             this.buttonSave_Click(sender, e);
-            this.Close();
         }
     }
 }

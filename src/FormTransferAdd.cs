@@ -277,8 +277,9 @@ namespace SOLROTIA
 				comboBoxAccountOut.Items.Add(dataset.Tables["Account"].Rows[i][0].ToString());
 				comboBoxAccountIn.Items.Add(dataset.Tables["Account"].Rows[i][0].ToString());
 			}
-			// With no accounts in the table, Rows[0] throws and the rest of loading does not run.
-			comboBoxAccountOut.Text=dataset.Tables["Account"].Rows[0][0].ToString();
+			// With no accounts in the table, the account boxes stay empty.
+			if(dataset.Tables["Account"].Rows.Count>0)
+				comboBoxAccountOut.Text=dataset.Tables["Account"].Rows[0][0].ToString();
 
 			//插入用户
 			dbc.FillDataset("Select UserName from SOLROTIAUser","User",dataset);
@@ -308,7 +309,10 @@ namespace SOLROTIA
 					txtMoneyOut.Text=dataset.Tables["in"].Rows[0]["MoneyOut"].ToString();
 					comboBoxCurrencyOut.Text=dataset.Tables["in"].Rows[0]["CurrencyOut"].ToString();
 					comboBoxAccountIn.Text=dataset.Tables["in"].Rows[0]["AccountIn"].ToString();
-					txtMoneyIn.Text=dataset.Tables["in"].Rows[0]["MoneyIn"].ToString();
+					// MoneyIn is kept as text in invariant form; it is shown in the current culture,
+					// the one the save reads.
+					double storedIn;
+					txtMoneyIn.Text=double.TryParse(dataset.Tables["in"].Rows[0]["MoneyIn"].ToString(),NumberStyles.Float,CultureInfo.InvariantCulture,out storedIn) ? storedIn.ToString() : dataset.Tables["in"].Rows[0]["MoneyIn"].ToString();
 					comboBoxCurrencyIn.Text=dataset.Tables["in"].Rows[0]["CurrencyIn"].ToString();
 					comboBoxUser.Text=dataset.Tables["in"].Rows[0]["User"].ToString();
 					txtRemark.Text=dataset.Tables["in"].Rows[0]["Remark"].ToString();
@@ -346,8 +350,9 @@ namespace SOLROTIA
 				{
 					strSql="Insert into SOLROTIATransfer([Date],[AccountOut],[MoneyOut],[CurrencyOut],[AccountIn],[MoneyIn],[CurrencyIn],[User],[Remark]) values(";
 					// Insert keeps the picker's time of day, while update stores only the date at
-					// midnight; both are formatted in the current culture between # delimiters.
-					strSql=strSql+"#"+dateTimePickerDate.Value.ToString()+"#,";
+					// midnight; both are written in ISO form between # delimiters, which the
+					// database reads in any culture.
+					strSql=strSql+"#"+dateTimePickerDate.Value.ToString("yyyy-MM-dd HH:mm:ss",CultureInfo.InvariantCulture)+"#,";
 					strSql=strSql+"'"+SqlText(comboBoxAccountOut.Text)+"',";
 					strSql=strSql+""+moneyOut.ToString(CultureInfo.InvariantCulture)+",";
 					strSql=strSql+"'"+SqlText(comboBoxCurrencyOut.Text)+"',";
@@ -362,6 +367,8 @@ namespace SOLROTIA
 					txtMoneyOut.Text="";
 					txtMoneyIn.Text="";
 					((FormTransfer)Owner).ShowResult();
+					if(sender==buttonSaveClose)
+						this.Close();
 				}
 				else
 				{
@@ -375,7 +382,7 @@ namespace SOLROTIA
 				if(double.TryParse(txtMoneyOut.Text,out moneyOut) && double.TryParse(txtMoneyIn.Text,out moneyIn))
 				{
 					strSql="update SOLROTIATransfer set ";
-					strSql=strSql+"[Date]=#"+dateTimePickerDate.Value.Date.ToString()+"#,";
+					strSql=strSql+"[Date]=#"+dateTimePickerDate.Value.Date.ToString("yyyy-MM-dd HH:mm:ss",CultureInfo.InvariantCulture)+"#,";
 					strSql=strSql+"[AccountOut]='"+SqlText(comboBoxAccountOut.Text)+"',";
 					strSql=strSql+"[MoneyOut]="+moneyOut.ToString(CultureInfo.InvariantCulture)+",";
 					strSql=strSql+"[CurrencyOut]='"+SqlText(comboBoxCurrencyOut.Text)+"',";
@@ -402,9 +409,9 @@ namespace SOLROTIA
 		/// <param name="e"></param>
 		private void buttonSaveClose_Click(object sender, System.EventArgs e)
 		{
-			// In add mode the form closes even when validation failed and nothing was saved.
+			// The form closes once the transfer is saved; when validation fails it stays open
+			// with what was typed.
 			this.buttonSave_Click(sender,e);
-			this.Close();
 		}
 	}
 }

@@ -221,12 +221,16 @@ namespace System.Data.OleDb
             return d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
-        /// <summary>A date as stored (ISO) or as written by DateTime.ToString() in the current culture.</summary>
-        public static object ParseDate(string s)
+        /// <summary>
+        /// A date as stored (ISO) or as written by DateTime.ToString() in a culture: the current
+        /// one for a date string (as datediff reads it), the invariant, month-first one for a
+        /// #date# literal (as Jet reads it).
+        /// </summary>
+        public static object ParseDate(string s, CultureInfo culture = null)
         {
             DateTime d;
             if (DateTime.TryParseExact(s, IsoFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)
-                || DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
+                || DateTime.TryParse(s, culture ?? CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
             {
                 return d;
             }
@@ -253,7 +257,7 @@ namespace System.Data.OleDb
                 else if (c == '#' && sql.IndexOf('#', i + 1) > i)
                 {
                     int end = sql.IndexOf('#', i + 1);
-                    object d = ParseDate(sql.Substring(i + 1, end - i - 1));
+                    object d = ParseDate(sql.Substring(i + 1, end - i - 1), CultureInfo.InvariantCulture);
                     if (d == null)
                     {
                         throw new OleDbException("Syntax error in date in query expression '" + sql.Substring(i, end - i + 1) + "'.");

@@ -86,16 +86,63 @@ namespace SelvaDex.Tests
             Ui.Run(() => NewEditDelete(Docked(new FormTransfer()), "SOLROTIATransfer", "MoneyOut", "txtMoneyOut", "txtMoneyIn"));
         }
 
+        /// <summary>New with a date and an amount as a German user types them, Save; Edit, Save and Close.</summary>
+        private static void KeepsDateAndAmount(FormPage page, string table, string amounts, params string[] moneyBoxes)
+        {
+            string query = "select [Date] || ' ' || " + amounts + " from " + table;
+            page.toolStripButtonNew_Click(null, EventArgs.Empty);
+            Form add = page.OwnedForms.Last();
+            Ui.Field<DateTimePicker>(add, "dateTimePickerDate").Value = new DateTime(2026, 1, 5, 10, 30, 0);
+            foreach (string box in moneyBoxes) Ui.Field<TextBox>(add, box).Text = "1.234,5";
+            Assert.Empty(Ui.Modal(() => Ui.Click(add, "buttonSave")));
+            Assert.Equal(new[] { "2026-01-05 10:30:00 1234.5" + (moneyBoxes.Length > 1 ? " 1234.5" : "") }, Db.Query(query));
+            add.Close();
+
+            Press(page, "toolStripButtonEdit");
+            Assert.Empty(Ui.Modal(() => Ui.Click(page.OwnedForms.Last(), "buttonSaveClose")));
+            Assert.Equal(new[] { "2026-01-05 00:00:00 1234.5" + (moneyBoxes.Length > 1 ? " 1234.5" : "") }, Db.Query(query));
+        }
+
         [Fact]
-        public void AnEmptyAmountIsRefused()
+        public void EntriesKeepTheirDateAndAmountUnderADayFirstCommaCulture()
         {
             Seed();
             Ui.Run(() =>
             {
-                FormIncome page = Docked(new FormIncome());
-                Press(page, "toolStripButtonNew");
-                Assert.Equal(new[] { R.InputMoney }, Ui.Modal(() => Ui.Click(page.OwnedForms.Last(), "buttonSave")));
-                Assert.Empty(Db.Query("select ID from SOLROTIAIncome"));
+                CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    KeepsDateAndAmount(Docked(new FormIncome()), "SOLROTIAIncome", "Money", "txtMoney");
+                    KeepsDateAndAmount(Docked(new FormExpense()), "SOLROTIAExpense", "Money", "txtMoney");
+                    KeepsDateAndAmount(Docked(new FormTransfer()), "SOLROTIATransfer", "MoneyOut || ' ' || MoneyIn", "txtMoneyOut", "txtMoneyIn");
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+            });
+        }
+
+        [Fact]
+        public void AnEmptyAmountIsRefusedAndTheEntryStaysOpen()
+        {
+            // No account yet: the entry forms open all the same.
+            Db.Fresh();
+            Db.Query("insert into SOLROTIACurrency values ('RMB', 'Yuan', 1, 'Yes')");
+            Ui.Run(() =>
+            {
+                foreach (FormPage page in new FormPage[] { Docked(new FormIncome()), Docked(new FormExpense()), Docked(new FormTransfer()) })
+                {
+                    string refused = page is FormIncome ? R.InputMoney : "Please input the Money!";
+                    page.toolStripButtonNew_Click(null, EventArgs.Empty);
+                    Form add = page.OwnedForms.Last();
+                    Assert.Equal(new[] { refused }, Ui.Modal(() => Ui.Click(add, "buttonSave")));
+                    Assert.Equal(new[] { refused }, Ui.Modal(() => Ui.Click(add, "buttonSaveClose")));
+                    Assert.False(add.IsDisposed);
+                    add.Close();
+                }
+                Assert.Empty(Db.Query("select ID from SOLROTIAIncome union all select ID from SOLROTIAExpense union all select ID from SOLROTIATransfer"));
             });
         }
 
