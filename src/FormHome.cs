@@ -543,7 +543,8 @@ namespace SOLROTIA
                 DateTime startday = firstDay.AddDays(-30);
                 DateTime endDay = new DateTime(dateS.Year, dateS.Month, dateS.Day);
 
-                // Each day number gets one row. Date1 is the two-digit day from format 'dd', and
+                // Each date gets one row, in date order, so the same day number in the two months
+                // of the window stays apart. Date1 is the two-digit day from format 'dd', and
                 // the union tags every income row with 0 expense and every expense row with 0
                 // income, so one sum gives both columns. Money is multiplied by the currency's
                 // ExchangeRate before summing, so currencies with no row in the currency table
@@ -557,7 +558,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c2 on SOLROTIAExpense.Currency=c2.CurrencyCode " +
                     ") t where  " +
                     " datediff('d',[Date],'" + startday.ToString() + "')<=0 and datediff('d',[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by format([Date],'dd')  ";
+                sqlstr += " group by format([Date],'yyyyMMdd'),format([Date],'dd') order by format([Date],'yyyyMMdd') ";
 
                 dbc.FillDataset(sqlstr, "IncomeExpense", dataset);
 
@@ -572,7 +573,7 @@ namespace SOLROTIA
                     " inner join SOLROTIACurrency c2 on SOLROTIAExpense.Currency=c2.CurrencyCode" +
                     ") t where  " +
                     " datediff('d',[Date],'" + startday.ToString() + "')<=0 and datediff('d',[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by format([Date],'dd')  ";
+                sqlstr += " group by format([Date],'yyyyMMdd'),format([Date],'dd') order by format([Date],'yyyyMMdd') ";
 
                 dbc.FillDataset(sqlstr, "Account", dataset);
 
@@ -585,9 +586,9 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAIncome.[Date],'" + startday.ToString() + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + endDay.ToString() + "')>=0 ";
-                // Ordering uses sum(Money) before conversion, while the slice value is the
-                // converted sum. The pie colour order follows the raw amounts.
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                // Ordering uses the converted sum, the slice value, so the pie colour order follows
+                // the amounts in the local currency.
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Income", dataset);
 
@@ -595,7 +596,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAExpense.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAExpense.[Date],'" + startday.ToString() + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Expense", dataset);
             }
@@ -638,7 +639,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAIncome.[Date],'" + firstDay.ToString() + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Income", dataset);
 
@@ -646,7 +647,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAExpense.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAExpense.[Date],'" + firstDay.ToString() + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Expense", dataset);
             }
@@ -689,7 +690,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAIncome.[Date],'" + firstDay.ToString() + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Income", dataset);
 
@@ -697,7 +698,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAExpense.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAExpense.[Date],'" + firstDay.ToString() + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Expense", dataset);
             }
@@ -735,7 +736,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAIncome.[Date],'" + firstDay.ToString() + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Income", dataset);
 
@@ -743,7 +744,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAExpense.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAExpense.[Date],'" + firstDay.ToString() + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Expense", dataset);
             }
@@ -782,7 +783,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAIncome.[Date],'" + firstDay.ToString() + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Income", dataset);
 
@@ -790,7 +791,7 @@ namespace SOLROTIA
                     "inner join SOLROTIACurrency c1 on SOLROTIAExpense.Currency=c1.CurrencyCode " +
                     " where  " +
                     " datediff('d',SOLROTIAExpense.[Date],'" + firstDay.ToString() + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + endDay.ToString() + "')>=0 ";
-                sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
 
                 dbc.FillDataset(sqlstr, "Expense", dataset);
             }

@@ -322,9 +322,6 @@ namespace SOLROTIA
             // add more panes to the stack.
             masterPane.PaneList.Clear();
 
-            // testtime still holds the first day of the current month at this point, because the
-            // branches below reassign it only after the title is set.
-            masterPane.Title.Text = this.Text + "(" + string.Format("{0:yyyy-MM}", testtime) + ")";
             masterPane.Title.IsVisible = true;
             masterPane.Title.FontSpec.Size = 20;
 
@@ -591,22 +588,21 @@ namespace SOLROTIA
                 if (treeView1.SelectedNode.Tag.ToString().Substring(0, 1) == "1")//收入二级分类
                 {
                     // Pie data: each transaction is joined to its item (inex1), then to the
-                    // 4-character ancestor of that item (inex2). Because inex2.ItemNo must equal
-                    // the selected code, this query returns at most one row, the selected
-                    // category's total.
-                    sqlstr = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAIncome inner join SOLROTIAIncomeExpense inex1 on SOLROTIAIncome.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,4)=inex2.ItemNo)  inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode where inex2.ItemNo='" + treeView1.SelectedNode.Tag.ToString().Replace("'", "''") + "' and ";
+                    // 6-character sub-category of that item (inex2) under the selected code, so
+                    // each sub-category of the selected category becomes one slice.
+                    sqlstr = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAIncome inner join SOLROTIAIncomeExpense inex1 on SOLROTIAIncome.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,6)=inex2.ItemNo)  inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode where Left(inex2.ItemNo,4)='" + treeView1.SelectedNode.Tag.ToString().Replace("'", "''") + "' and ";
                     sqlstr += " datediff('d',SOLROTIAIncome.[Date],'" + testtime + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + endtime + "')>=0 ";
                     // Int() truncates each group's converted sum toward zero before it reaches the
                     // chart. The total shown below therefore adds up truncated values. Rows are
-                    // ordered by the unconverted sum(Money), and that order decides which groups
-                    // get the first ten slices.
-                    sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                    // ordered by the converted sum, and that order decides which groups get the
+                    // first ten slices.
+                    sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
                 }
                 else
                 {
-                    sqlstr = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAExpense inner join SOLROTIAIncomeExpense inex1 on SOLROTIAExpense.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,4)=inex2.ItemNo)  inner join SOLROTIACurrency c2 on SOLROTIAExpense.Currency=c2.CurrencyCode where inex2.ItemNo='" + treeView1.SelectedNode.Tag.ToString().Replace("'", "''") + "' and ";
+                    sqlstr = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAExpense inner join SOLROTIAIncomeExpense inex1 on SOLROTIAExpense.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,6)=inex2.ItemNo)  inner join SOLROTIACurrency c2 on SOLROTIAExpense.Currency=c2.CurrencyCode where Left(inex2.ItemNo,4)='" + treeView1.SelectedNode.Tag.ToString().Replace("'", "''") + "' and ";
                     sqlstr += " datediff('d',SOLROTIAExpense.[Date],'" + testtime + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + endtime + "')>=0 ";
-                    sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                    sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
                 }
                 dbc.FillDataset(sqlstr, "Expense", dataset);
 
@@ -761,13 +757,13 @@ namespace SOLROTIA
                     // "1".
                     sqlstr = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAIncome inner join SOLROTIAIncomeExpense inex1 on SOLROTIAIncome.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,4)=inex2.ItemNo)  inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode  where  ";
                     sqlstr += " datediff('d',SOLROTIAIncome.[Date],'" + testtime + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + endtime + "')>=0 ";
-                    sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                    sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
                 }
                 else
                 {
                     sqlstr = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAExpense inner join SOLROTIAIncomeExpense inex1 on SOLROTIAExpense.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,4)=inex2.ItemNo)  inner join SOLROTIACurrency c1 on SOLROTIAExpense.Currency=c1.CurrencyCode  where  ";
                     sqlstr += " datediff('d',SOLROTIAExpense.[Date],'" + testtime + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + endtime + "')>=0 ";
-                    sqlstr += " group by inex2.ItemName order by sum(Money) desc";
+                    sqlstr += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
                 }
                 dbc.FillDataset(sqlstr, "Expense", dataset);
 
@@ -843,6 +839,9 @@ namespace SOLROTIA
 
                 masterPane.Add(myPane);
             }
+
+            // The title names the month the branches above chose: testtime is its first day.
+            masterPane.Title.Text = this.Text + "(" + string.Format("{0:yyyy-MM}", testtime) + ")";
 
             // set up the pane arrangement
             using (Graphics g = this.CreateGraphics())

@@ -183,8 +183,6 @@ namespace SOLROTIA
             MasterPane masterPane1 = zgc.MasterPane;
             // 清除masterPane中现有的图表
             masterPane1.PaneList.Clear();
-            //父标题
-            masterPane1.Title.Text = this.Text + "(" + string.Format("{0:yyyy}", st) + ")";
             masterPane1.Title.IsVisible = true;//父标题可见
             //设置间隔
             masterPane1.Fill = new Fill(Color.White, Color.MediumSlateBlue, 45.0f);
@@ -478,19 +476,20 @@ namespace SOLROTIA
                             if (this.treeView1.SelectedNode.Tag.ToString().Substring(0, 1) == "1")
                             {
                                 // Each record's item is joined to the item whose code is its first
-                                // four characters, and sums are grouped by that item's name. Int
-                                // drops the fraction of each converted sum.
-                                str = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAIncome inner join SOLROTIAIncomeExpense inex1 on SOLROTIAIncome.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,4)=inex2.ItemNo)  inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode where inex2.ItemNo='" + EscapeSql(this.treeView1.SelectedNode.Tag.ToString()) + "' and ";
+                                // six characters, under the selected code, and sums are grouped by
+                                // that sub-category's name. Int drops the fraction of each
+                                // converted sum.
+                                str = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAIncome inner join SOLROTIAIncomeExpense inex1 on SOLROTIAIncome.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,6)=inex2.ItemNo)  inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode where Left(inex2.ItemNo,4)='" + EscapeSql(this.treeView1.SelectedNode.Tag.ToString()) + "' and ";
                                 str += " datediff('d',SOLROTIAIncome.[Date],'" + st + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + ed + "')>=0 ";
-                                // Rows are ordered by the unconverted Money sum. The slice colours
+                                // Rows are ordered by the converted Money sum. The slice colours
                                 // below follow this row order.
-                                str += " group by inex2.ItemName order by sum(Money) desc";
+                                str += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
                             }
                             else
                             {
-                                str = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAExpense inner join SOLROTIAIncomeExpense inex1 on SOLROTIAExpense.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,4)=inex2.ItemNo)  inner join SOLROTIACurrency c2 on SOLROTIAExpense.Currency=c2.CurrencyCode where inex2.ItemNo='" + EscapeSql(this.treeView1.SelectedNode.Tag.ToString()) + "' and ";
+                                str = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAExpense inner join SOLROTIAIncomeExpense inex1 on SOLROTIAExpense.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,6)=inex2.ItemNo)  inner join SOLROTIACurrency c2 on SOLROTIAExpense.Currency=c2.CurrencyCode where Left(inex2.ItemNo,4)='" + EscapeSql(this.treeView1.SelectedNode.Tag.ToString()) + "' and ";
                                 str += " datediff('d',SOLROTIAExpense.[Date],'" + st + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + ed + "')>=0 ";
-                                str += " group by inex2.ItemName order by sum(Money) desc";
+                                str += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
                             }
 
                             dbc.FillDataset(str, "Expense", dataset);
@@ -656,7 +655,7 @@ namespace SOLROTIA
                                 {
                                     str = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAIncome inner join SOLROTIAIncomeExpense inex1 on SOLROTIAIncome.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,4)=inex2.ItemNo)  inner join SOLROTIACurrency c1 on SOLROTIAIncome.Currency=c1.CurrencyCode  where  ";
                                     str += " datediff('d',SOLROTIAIncome.[Date],'" + st + "')<=0 and datediff('d',SOLROTIAIncome.[Date],'" + ed + "')>=0 ";
-                                    str += " group by inex2.ItemName order by sum(Money) desc";
+                                    str += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
                                 }
                                 else
                                 {
@@ -664,7 +663,7 @@ namespace SOLROTIA
                                     // their four-character category.
                                     str = "select inex2.ItemName as ItemName,Int(sum(Money*ExchangeRate)) as Expense from ((SOLROTIAExpense inner join SOLROTIAIncomeExpense inex1 on SOLROTIAExpense.Item=inex1.ItemName ) inner join SOLROTIAIncomeExpense inex2 on Left(inex1.ItemNo,4)=inex2.ItemNo)  inner join SOLROTIACurrency c1 on SOLROTIAExpense.Currency=c1.CurrencyCode  where  ";
                                     str += " datediff('d',SOLROTIAExpense.[Date],'" + st + "')<=0 and datediff('d',SOLROTIAExpense.[Date],'" + ed + "')>=0 ";
-                                    str += " group by inex2.ItemName order by sum(Money) desc";
+                                    str += " group by inex2.ItemName order by sum(Money*ExchangeRate) desc";
                                 }
 
                                 dbc.FillDataset(str, "Expense", dataset);
@@ -759,6 +758,9 @@ namespace SOLROTIA
                     }
                 }
             }
+
+            //父标题: the year the branches above chose, st being its 1 January
+            masterPane1.Title.Text = this.Text + "(" + string.Format("{0:yyyy}", st) + ")";
 
             //绘制图表
             using (Graphics g = this.CreateGraphics())

@@ -73,33 +73,73 @@ namespace SelvaDex.Tests
             });
         }
 
-        /// <summary>Shows the report; returns the curves of Food (an item) and of Cash (an account), this period then the last.</summary>
-        private static double[][][] FoodAndCash(Func<Form> create)
+        [Fact]
+        public void HomeChartsTheLast30DaysInDateOrder()
+        {
+            Db.Fresh();
+            int[] daysAgo = { 30, 15, 0 };
+            Db.Query("insert into SOLROTIACurrency values ('USD','Dollar',1,'Yes');" +
+                "insert into SOLROTIAIncome ([Date],Money,Currency) values " + string.Join(",", daysAgo.Select(d => "('" + DateTime.Today.AddDays(-d).ToString("yyyy-MM-dd") + " 00:00:00'," + (d + 1) + ",'USD')")));
+            Ui.Run(() =>
+            {
+                FormHome home = new FormHome();
+                Assert.Empty(Ui.Modal(() =>
+                {
+                    home.Show();
+                    Ui.Call(home, "toolStripMenuItemLast30Days_Click", null, EventArgs.Empty);
+                }));
+                // One point a date, oldest first, even where two dates share a day number.
+                Assert.Equal(daysAgo.Select(d => DateTime.Today.AddDays(-d).ToString("dd") + " " + (d + 1) + " 0"),
+                    Ui.Field<DataSet>(home, "dataset").Tables["IncomeExpense"].Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+                home.Close();
+            });
+        }
+
+        /// <summary>
+        /// Shows the report; returns the curves of Food (an item) and of Cash (an account), this
+        /// period then the last, and sets the report's title after the last, and the slices of Food's share pie.
+        /// </summary>
+        private static double[][][] FoodAndCash(Func<Form> create, out string lastTitle, out string[] foodSlices)
         {
             Entries();
             double[][][] charts = null;
+            string title = null;
+            string[] slices = null;
             Ui.Run(() =>
             {
                 Form report = create();
                 report.Show();
                 charts = new[] { Chart(report, 0, 1, 0), Chart(report, 0, 2, 0), Chart(report, 1, 1, 0), Chart(report, 1, 2, 0) };
+                MasterPane master = Ui.Field<ZedGraphControl>(report, "zedGraphControl1").MasterPane;
+                title = master.Title.Text;
+                Chart(report, 0, 1, 0);
+                slices = master.PaneList.Count > 1 ? master.PaneList[1].CurveList.Select(c => c.Label.Text).ToArray() : null;
                 report.Close();
             });
+            lastTitle = title;
+            foodSlices = slices;
             return charts;
         }
 
         [Fact]
         public void MonthReportChartsAnItemAndAnAccountByDay()
         {
-            double[][][] charts = FoodAndCash(() => new FormMonthReport());
+            string title;
+            string[] slices;
+            double[][][] charts = FoodAndCash(() => new FormMonthReport(), out title, out slices);
             Assert.Equal(new[] { new[] { 0.0 }, new[] { 120.75 } }, charts[0]);
             Assert.Equal(new[] { new[] { 100.0, -120.75 } }, charts[1]);
+            Assert.EndsWith("(" + Now.AddMonths(-1).ToString("yyyy-MM") + ")", title);
+            // Food's pie shares it out among its sub-items.
+            Assert.Equal(new[] { "Bread 120" }, slices);
         }
 
         [Fact]
         public void QuarterReportChartsAnItemAndAnAccountByMonthOfTheQuarter()
         {
-            double[][][] charts = FoodAndCash(() => new FormQuarterReport());
+            string title;
+            string[] slices;
+            double[][][] charts = FoodAndCash(() => new FormQuarterReport(), out title, out slices);
             double[] none = new double[3], expense = new double[3], income = new double[3];
             expense[(Now.Month - 1) % 3] = 120.75;
             income[(Now.Month - 1) % 3] = 100;
@@ -110,11 +150,15 @@ namespace SelvaDex.Tests
         [Fact]
         public void YearReportChartsEachYearByMonth()
         {
-            double[][][] charts = FoodAndCash(() => new FormYearReport());
+            string title;
+            string[] slices;
+            double[][][] charts = FoodAndCash(() => new FormYearReport(), out title, out slices);
             Assert.Equal(new[] { new[] { 0.0 }, new[] { 120.75 } }, charts[0]);
             Assert.Equal(new[] { Now.Month < OtherMonth ? new[] { -20.75, 40 } : new[] { 40, -20.75 } }, charts[1]);
             Assert.Equal(new[] { new[] { 0.0 }, new[] { 4.0 } }, charts[2]);
             Assert.Equal(new[] { new[] { -4.0 } }, charts[3]);
+            Assert.EndsWith("(" + (Now.Year - 1) + ")", title);
+            Assert.Equal(new[] { "Bread 120" }, slices);
         }
     }
 }
