@@ -97,7 +97,8 @@ namespace SOLROTIA
         {
             if (e.Button == MouseButtons.Right)//是否右击
             {
-                TreeNode nodeBelow = treeView1.GetNodeAt(e.X, e.Y);//判断右击处是否位于树节点表格
+                // On empty space the menu acts on the selected node, so its items follow that node.
+                TreeNode nodeBelow = treeView1.GetNodeAt(e.X, e.Y) ?? treeView1.SelectedNode;//判断右击处是否位于树节点表格
                 if (nodeBelow != null) treeView1.SelectedNode = nodeBelow; //如果位于,选中以便执行菜单命令
                 toolStripMenuItemNewSub.Enabled = true;
                 toolStripMenuItemNew.Enabled = true;
@@ -105,6 +106,7 @@ namespace SOLROTIA
                 contextMenuStrip1.Show(treeView1, new Point(e.X, e.Y));
                 if (nodeBelow == null)
                 {
+                    toolStripMenuItemNewSub.Enabled = toolStripMenuItemNew.Enabled = toolStripMenuItemDel.Enabled = false;
                     return;
                 }
                 if (nodeBelow.Tag.ToString().Length == 1)

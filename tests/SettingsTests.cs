@@ -118,6 +118,11 @@ namespace SelvaDex.Tests
                 items.Show();
                 TreeView tree = Ui.Field<TreeView>(items, "treeView1");
                 tree.SelectedNode = tree.Nodes[0];
+                // A right click on empty space acts on the selected top-level item, which has no
+                // siblings to add.
+                Ui.Call(items, "treeView1_MouseDown", tree, new MouseEventArgs(MouseButtons.Right, 1, tree.Width - 5, tree.Height - 5, 0));
+                Ui.Field<ContextMenuStrip>(items, "contextMenuStrip1").Close();
+                Assert.False(Ui.Field<ToolStripMenuItem>(items, "toolStripMenuItemNew").Enabled);
                 Ui.Call(items, "toolStripMenuItemNewSub_Click", null, EventArgs.Empty);
                 Assert.Equal("1001", tree.SelectedNode.Tag.ToString());
                 Ui.Call(items, "toolStripMenuItemNew_Click", null, EventArgs.Empty);
