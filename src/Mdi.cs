@@ -108,16 +108,15 @@ namespace SOLROTIA
         private void toolStripMenuItemCalculator_Click(object sender, EventArgs e)
         {
             ProcessStartInfo p = new ProcessStartInfo();
-            // The full path is fixed, so this only starts the program when Windows is installed
-            // under C:\WINDOWS.
-            p.FileName = @"C:\WINDOWS\system32\calc.exe";
+            // The program is taken from this Windows installation's system folder, wherever it is.
+            p.FileName = System.IO.Path.Combine(Environment.SystemDirectory, "calc.exe");
             Process.Start(p); 
         }
 
         private void toolStripMenuItemNotePad_Click(object sender, EventArgs e)
         {
             ProcessStartInfo p = new ProcessStartInfo();
-            p.FileName = @"C:\WINDOWS\system32\notepad.exe";
+            p.FileName = System.IO.Path.Combine(Environment.SystemDirectory, "notepad.exe");
             Process.Start(p); 
         }
 
