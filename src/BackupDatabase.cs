@@ -33,17 +33,18 @@ namespace SOLROTIA
         }
 
         /// <summary>
-        /// Returns the text before the last directory separator (a backslash on Windows), e.g.
-        /// C:\bak\a.mdb gives C:\bak; with no separator it returns "error path".
+        /// Returns the text before the last directory separator (a backslash or a slash on
+        /// Windows), e.g. C:\bak\a.mdb gives C:\bak; a bare file name lands in the working folder,
+        /// ".".
         /// </summary>
         public static string GetFolderPath(string filePath)
         {
-            int sep = filePath.LastIndexOf(Path.DirectorySeparatorChar);
+            int sep = filePath.LastIndexOfAny(new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar });
             if (sep != -1)
             {
                 return filePath.Substring(0, sep);
             }
-            return "error path";
+            return ".";
         }
     }
 }
