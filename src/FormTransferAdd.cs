@@ -311,8 +311,9 @@ namespace SOLROTIA
 					comboBoxAccountIn.Text=dataset.Tables["in"].Rows[0]["AccountIn"].ToString();
 					// MoneyIn is kept as text in invariant form; it is shown in the current culture,
 					// the one the save reads.
-					double storedIn;
-					txtMoneyIn.Text=double.TryParse(dataset.Tables["in"].Rows[0]["MoneyIn"].ToString(),NumberStyles.Float,CultureInfo.InvariantCulture,out storedIn) ? storedIn.ToString() : dataset.Tables["in"].Rows[0]["MoneyIn"].ToString();
+					string storedIn=dataset.Tables["in"].Rows[0]["MoneyIn"].ToString();
+					double storedMoneyIn;
+					txtMoneyIn.Text=double.TryParse(storedIn,NumberStyles.Float,CultureInfo.InvariantCulture,out storedMoneyIn) ? storedMoneyIn.ToString() : storedIn;
 					comboBoxCurrencyIn.Text=dataset.Tables["in"].Rows[0]["CurrencyIn"].ToString();
 					comboBoxUser.Text=dataset.Tables["in"].Rows[0]["User"].ToString();
 					txtRemark.Text=dataset.Tables["in"].Rows[0]["Remark"].ToString();

@@ -90,17 +90,18 @@ namespace SelvaDex.Tests
         private static void KeepsDateAndAmount(FormPage page, string table, string amounts, params string[] moneyBoxes)
         {
             string query = "select [Date] || ' ' || " + amounts + " from " + table;
+            string saved = string.Join(" ", moneyBoxes.Select(box => "1234.5"));
             page.toolStripButtonNew_Click(null, EventArgs.Empty);
             Form add = page.OwnedForms.Last();
             Ui.Field<DateTimePicker>(add, "dateTimePickerDate").Value = new DateTime(2026, 1, 5, 10, 30, 0);
             foreach (string box in moneyBoxes) Ui.Field<TextBox>(add, box).Text = "1.234,5";
             Assert.Empty(Ui.Modal(() => Ui.Click(add, "buttonSave")));
-            Assert.Equal(new[] { "2026-01-05 10:30:00 1234.5" + (moneyBoxes.Length > 1 ? " 1234.5" : "") }, Db.Query(query));
+            Assert.Equal(new[] { "2026-01-05 10:30:00 " + saved }, Db.Query(query));
             add.Close();
 
             Press(page, "toolStripButtonEdit");
             Assert.Empty(Ui.Modal(() => Ui.Click(page.OwnedForms.Last(), "buttonSaveClose")));
-            Assert.Equal(new[] { "2026-01-05 00:00:00 1234.5" + (moneyBoxes.Length > 1 ? " 1234.5" : "") }, Db.Query(query));
+            Assert.Equal(new[] { "2026-01-05 00:00:00 " + saved }, Db.Query(query));
         }
 
         [Fact]
