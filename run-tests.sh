@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Builds the program and its tests, runs the tests with mono (under xvfb-run where there is no
-# display) and ends with the line "N passed, N failed".
+# Builds the program and its tests, runs the tests with mono under xvfb-run (its own display: a
+# DISPLAY handed in may name no running server) and ends with the line "N passed, N failed".
 set -u
 cd "$(dirname "$0")"
 dotnet build tests/SelvaDex.Tests.csproj -nologo -v q -clp:ErrorsOnly || exit 1
@@ -9,7 +9,7 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net452/xunit.console.exe"
 run=(mono "$runner" tests/bin/Debug/net48/SelvaDex.Tests.dll -noshadow -noappdomain "$@")
 export MONO_IOMAP=all
 out=$(mktemp)
-if [ -n "${DISPLAY:-}" ]; then "${run[@]}" 2>&1 | tee "$out"; else xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}" 2>&1 | tee "$out"; fi
+xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}" 2>&1 | tee "$out"
 total=$(grep -oE 'Total: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
 failed=$(grep -oE 'Failed: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
 errors=$(grep -oE 'Errors: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
