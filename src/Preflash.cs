@@ -35,11 +35,11 @@ namespace SOLROTIA
             this.components = new System.ComponentModel.Container();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             base.SuspendLayout();
-            this.timer1.Interval = 0x5dc;
+            this.timer1.Interval = 1500;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x1d7, 0x119);
+            base.ClientSize = new System.Drawing.Size(471, 281);
             base.FormBorderStyle = FormBorderStyle.None;
             base.MaximizeBox = false;
             base.MinimizeBox = false;
