@@ -2,7 +2,6 @@ namespace SOLROTIA
 {
     using System;
     using System.IO;
-    using System.Net.Mail;
     using System.Windows.Forms;
 
     internal class RecoverDatabase
