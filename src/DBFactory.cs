@@ -226,7 +226,7 @@ namespace SOLROTIA
 				myadapter.DeleteCommand=mytempsql;
 				// The adapter only holds the command, which is run directly; zero affected rows
 				// still returns "ok".
-				int ir=myadapter.DeleteCommand.ExecuteNonQuery();
+				myadapter.DeleteCommand.ExecuteNonQuery();
 				mytempsql.Dispose();
 				myadapter.Dispose();
 				MyConn.Close();

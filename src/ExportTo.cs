@@ -37,23 +37,6 @@ namespace SOLROTIA
                 StreamWriter filestr = new StreamWriter(fileStream, Encoding.GetEncoding("GB2312"));
                 try
                 {
-                    int[] arrWidth = new int[dgv.ColumnCount];
-                    for (int i = 0; i < dgv.ColumnCount; i++)
-                    {
-                        arrWidth[i] = dgv.Columns[i].HeaderText.Length;
-                    }
-                    int columnIndex = 0;
-                    for (int rowIndex = 0; rowIndex < dgv.RowCount; rowIndex++)
-                    {
-                        for (columnIndex = 0; columnIndex < dgv.ColumnCount; columnIndex++)
-                        {
-                            if ((dgv.Rows[rowIndex].Cells[columnIndex].Value != null) && (dgv.Rows[rowIndex].Cells[columnIndex].Value.ToString().Length > arrWidth[columnIndex]))
-                            {
-                                arrWidth[columnIndex] = dgv.Rows[rowIndex].Cells[columnIndex].Value.ToString().Length;
-                            }
-                        }
-                    }
-                    columnIndex = 0;
                     // A comma goes before every header but the first, as in the rows below.
                     foreach (DataGridViewColumn column in dgv.Columns)
                     {

@@ -18,7 +18,6 @@ namespace SOLROTIA
         /// Holds the four named tables that ShowResult fills and CreateChartsLine reads.
         /// </summary>
         private System.Data.DataSet dataset = new System.Data.DataSet();
-        private string sqlstr = "";
         private DBConnect dbc;
 
         private ZedGraph.ZedGraphControl zedGraphControl1;

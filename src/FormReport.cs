@@ -8,7 +8,6 @@ namespace SOLROTIA
 {
     public class FormReport : Form
     {
-        private int printcount = 0;
         private IContainer components = null;
         public ReportViewer reportViewer1;
 

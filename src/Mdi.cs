@@ -92,8 +92,6 @@ namespace SOLROTIA
 
         private void toolStripMenuItemWebsite_Click(object sender, EventArgs e)
         {
-            SymmetricMethod s = new SymmetricMethod();
-
             ProcessStartInfo p = new ProcessStartInfo();
             p.FileName = "iexplore.exe";
             p.Arguments = "http://www.homefinance.example";

@@ -1,9 +1,0 @@
-namespace SOLROTIA
-{
-    /// <summary>
-    /// Symmetric-key helper that Mdi's Website item constructs; that call uses nothing of it.
-    /// </summary>
-    internal class SymmetricMethod
-    {
-    }
-}
